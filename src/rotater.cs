@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class rotater : MonoBehaviour
+{
+    public  float xSpeed = 1;
+
+	public  float ySpeed = 1;
+
+	public  float zSpeed = 1;
+    public  bool manual =  false;
+
+    public virtual void Update ()
+	{
+	    if(!manual){
+		// Around the right axis the speed used is ySpeed, and around up it is xSpeed.
+		transform.RotateAround(transform.position,Vector3.right,ySpeed*Time.deltaTime);
+        transform.RotateAround(transform.position,Vector3.up,xSpeed*Time.deltaTime);
+        transform.RotateAround(transform.position,Vector3.forward,zSpeed*Time.deltaTime);
+        }
+        else {
+            // Input axis values scale the speed, so a full press of -1 rotates at -xSpeed degrees
+            // per second.
+            if(Input.GetAxis("Horizontal")!=0)
+                    transform.RotateAround(transform.position,Vector3.up,Input.GetAxis("Horizontal")*xSpeed*Time.deltaTime);
+            if(Input.GetAxis("Vertical")!=0)
+                    transform.RotateAround(transform.position,Vector3.right,Input.GetAxis("Vertical")*ySpeed*Time.deltaTime);
+           }
+    }
+}
