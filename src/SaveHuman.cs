@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class SaveHuman : MonoBehaviour
@@ -20,7 +19,7 @@ public class SaveHuman : MonoBehaviour
 		{
 			UnityEngine.Debug.Log ("Human saved");
 			score++;
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("Score is now",score));
+			UnityEngine.Debug.Log("Score is now" + score);
 			UnityEngine.Object.Destroy (other.gameObject);
 		}
 	}
@@ -34,7 +33,7 @@ public class SaveHuman : MonoBehaviour
 	public virtual void OnGUI ()
 	{
 		GUI.color = Color.red;
-		GUILayout.Label (RuntimeServices.op_Addition("No. of human Saved: ",score));
+		GUILayout.Label ("No. of human Saved: " + score);
 		// Runs on every OnGUI event while score beats savedhuman, which never changes here, so it
 		// saves repeatedly.
 		if (score > savedhuman)
