@@ -11,12 +11,12 @@ public class findcollideparticles : MonoBehaviour
 
 	public virtual void LateUpdate ()
 	{
-		Particle [] particles = ((ParticleEmitter)GetComponent(typeof(ParticleEmitter))).particles;
+		Particle [] particles = GetComponent<ParticleEmitter>().particles;
 		int[] usedEnergyParticles = new int[particles.Length];
 		int energyParticlesCount =  0;
 		// Only the first particleCount entries are live; any particle above burstEnergy turns
 		// yellow and spawns an explosion, and is dropped.
-		for (int i = 0; i < ((ParticleEmitter)GetComponent(typeof(ParticleEmitter))).particleCount; i++)
+		for (int i = 0; i < GetComponent<ParticleEmitter>().particleCount; i++)
 		{
 			if (!(particles[i].energy <= burstEnergy))
 			{
@@ -39,6 +39,6 @@ public class findcollideparticles : MonoBehaviour
 		{
 			originalParticles[i] = particles[usedEnergyParticles[i]];
 		}
-		((ParticleEmitter)GetComponent(typeof(ParticleEmitter))).particles = originalParticles;
+		GetComponent<ParticleEmitter>().particles = originalParticles;
 	}
 }

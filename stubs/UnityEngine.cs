@@ -39,7 +39,7 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
 		public string tag => gameObject.tag;
-		public Component GetComponent(Type type) => gameObject.components.Find(type.IsInstanceOfType);
+		public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
 	}
 
 	public class MonoBehaviour : Component { }
