@@ -34,11 +34,11 @@ public class findcollideparticles : MonoBehaviour
 			}
 		}
 		// Writing back the shorter array removes every particle that burst this frame.
-		Particle[] originalParticles = new Particle[energyParticlesCount];
+		Particle[] keptParticles = new Particle[energyParticlesCount];
 		for (int i = 0; i < energyParticlesCount; i++)
 		{
-			originalParticles[i] = particles[usedEnergyParticles[i]];
+			keptParticles[i] = particles[usedEnergyParticles[i]];
 		}
-		GetComponent<ParticleEmitter>().particles = originalParticles;
+		GetComponent<ParticleEmitter>().particles = keptParticles;
 	}
 }
